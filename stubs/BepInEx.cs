@@ -1,0 +1,26 @@
+// Stand-in for the BepInEx loader.
+namespace BepInEx
+{
+    public class BepInPlugin : System.Attribute
+    {
+        public BepInPlugin(string GUID, string Name, string Version)
+        {
+        }
+    }
+
+    public class BaseUnityPlugin : UnityEngine.MonoBehaviour
+    {
+        protected Logging.ManualLogSource Logger = new();
+    }
+}
+
+namespace BepInEx.Logging
+{
+    public class ManualLogSource
+    {
+        public void LogInfo(object data)
+        {
+            System.Console.WriteLine(data);
+        }
+    }
+}
