@@ -3,7 +3,7 @@ namespace BepInEx
 {
     public class BepInPlugin : System.Attribute
     {
-        public BepInPlugin(string GUID, string Name, string Version)
+        public BepInPlugin(string guid, string name, string version)
         {
         }
     }
